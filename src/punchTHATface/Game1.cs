@@ -339,7 +339,7 @@ namespace punchTHATface
             keypadHIGH = Content.Load<SoundEffect>("samples/punchthatfaceHIGHkeytone");
             keypadLOW = Content.Load<SoundEffect>("samples/punchthatfaceLOWkeytone");
             
-            elnoliologoimage = Content.Load<Texture2D>("ElnoLioLogo");
+            greatapeslogoimage = Content.Load<Texture2D>("ElnoLioLogo");
             dinorampagelogoimage = Content.Load<Texture2D>("title8");
             vorpalslice = Content.Load<SoundEffect>("vorpalslice");
             face1censoredimage = Content.Load<Texture2D>("face/brutaleyescensored");
