@@ -47,8 +47,66 @@ sealed class Play : GameComponent
         return this;
     }
 
+    public Play Press(Func<string> button)
+    {
+        string name = null;
+        return Do(() => VirtualPad.Set(name = button(), true)).Do(() => VirtualPad.Set(name, false)).Wait(1);
+    }
+
+    // presses and releases a button on alternate frames until the condition holds
+    public Play Mash(string button, Func<bool> condition)
+    {
+        bool down = false;
+        return Until(() =>
+        {
+            down = !down && !condition();
+            VirtualPad.Set(button, down);
+            return !down && condition();
+        });
+    }
+    public Play Mash(string button, string flag) => Mash(button, () => Get<bool>(flag));
+
     // from the start of the program to the main menu, as a player gets there
     public Play ToMainMenu() => Until("askforstart").Press("A").Until("mainmenu");
+
+    // presses the D-pad in the direction that it names, one press at a time, until it names none
+    Play Steer(Func<string> direction)
+    {
+        string down = null;
+        return Until(() =>
+        {
+            if (down != null) { VirtualPad.Set(down, false); down = null; return false; }
+            down = direction();
+            if (down != null) VirtualPad.Set(down, true);
+            return down == null;
+        });
+    }
+
+    // moves the main menu's cursor to a choice (1-3 on the top row, 4-5 below) and opens it
+    public Play Menu(int choice) => Steer(() =>
+    {
+        int row = Get<int>("currentmenurow"), current = Get<int>("currentmenuchoice");
+        return row < (choice > 3 ? 2 : 1) ? "Down" : row > (choice > 3 ? 2 : 1) ? "Up"
+            : current < choice ? "Right" : current > choice ? "Left" : null;
+    }).Press("A");
+
+    // moves the code screen's cursor to a key (1-9, 10 BkSp, 11 the 0, 12 Enter Code) and presses it
+    public Play Key(int key) => Steer(() =>
+    {
+        int row = Get<int>("codemenurow"), column = Get<int>("codemenucolumn");
+        return row < (key - 1) / 3 + 1 ? "Down" : row > (key - 1) / 3 + 1 ? "Up"
+            : column < (key - 1) % 3 + 1 ? "Right" : column > (key - 1) % 3 + 1 ? "Left" : null;
+    }).Press("A");
+
+    // types a code's digits on the keypad and enters it
+    public Play Type(string code)
+    {
+        foreach (char digit in code) Key(digit == '0' ? 11 : digit - '0');
+        return Key(12);
+    }
+
+    // loads a player's state from a password code, as a player does: the code screen, the keypad, A to apply
+    public Play LoadCode(string code) => Menu(5).Until("codemenu").Type(code).Until("validcode").Press("A").Press("B").Until("mainmenu");
 
     public override void Update(GameTime gameTime)
     {
