@@ -117,6 +117,20 @@ public class FightTests
     }
 
     [Fact]
+    public void WithoutTheFinalWeaponClassRealEndsAtStageNineWithItsBonus()
+    {
+        var play = Play.Start();
+        int cash = 0;
+        play.ToMainMenu().LoadCode(RealPathWithBroPack);
+        ToFight(play, "Down");
+        for (int stage = 7; stage <= 9; stage++)
+            play.Until("gameloop").Mash("A", "winround").Until("windisplay").Press("A");
+        play.Until("celebratescreen").Do(() => Assert.False(play.Get<bool>("bossfight")))
+            .Do(() => cash = play.Get<int>("totalplayercash")).Press("A").Until("mainmenu").Run();
+        Assert.Equal(cash + 30000, play.Get<int>("totalplayercash"));
+    }
+
+    [Fact]
     public void WithTheSwordClassRealLeadsToTheBossLockedFistsTakeTheKickAndTheEndingFollows()
     {
         Guide.IsTrialMode = false;   // the trial refuses a code with more than two weapons

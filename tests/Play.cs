@@ -116,7 +116,6 @@ sealed class Play : GameComponent
         {
             TimedOut = steps.Count > 0;
             Game.Exit();
-            return;
         }
     }
 
