@@ -34,6 +34,17 @@ public static unsafe class VirtualPad
     public static void Attach()
     {
         if (IsAttached) return;
+        if (sdl == IntPtr.Zero) Load();
+        if (wasInit(0x2000) == 0) throw new InvalidOperationException("SDL's game controllers are not up yet");
+        int index = attachVirtual(1, 6, 15, 0);
+        joystick = open(index);
+        Set("LT", false);
+        Set("RT", false);
+    }
+
+    // Binds to the SDL2 library that the game has loaded, once.
+    static void Load()
+    {
         string path = File.ReadLines("/proc/self/maps").Select(l => l.Split(' ', StringSplitOptions.RemoveEmptyEntries))
             .Where(f => f.Length > 5 && f[5].Contains("libSDL2")).Select(f => f[5]).FirstOrDefault()
             ?? throw new InvalidOperationException("SDL2 is not loaded: create the game first");
@@ -43,11 +54,6 @@ public static unsafe class VirtualPad
         open = (delegate* unmanaged<int, IntPtr>)NativeLibrary.GetExport(sdl, "SDL_JoystickOpen");
         setButton = (delegate* unmanaged<IntPtr, int, byte, int>)NativeLibrary.GetExport(sdl, "SDL_JoystickSetVirtualButton");
         setAxis = (delegate* unmanaged<IntPtr, int, short, int>)NativeLibrary.GetExport(sdl, "SDL_JoystickSetVirtualAxis");
-        if (wasInit(0x2000) == 0) throw new InvalidOperationException("SDL's game controllers are not up yet");
-        int index = attachVirtual(1, 6, 15, 0);
-        joystick = open(index);
-        Set("LT", false);
-        Set("RT", false);
     }
 
     // Presses (down) or lets go of a button or trigger by its name.
