@@ -78,8 +78,7 @@ public class FightTests
             .Press("A").Do(() => Assert.Equal("Stage Two", play.Get<string>("stagenumber")))
             .Do(() => Assert.Equal(1500, play.Get<int>("brutallimit")))
             .Do(() => Assert.Equal(180, play.Get<int>("stagelifestart")))
-            .Until("gameloop").Mash("A", "winround").Until("windisplay").Press("A")
-            .Until("gameloop").Mash("A", "winround").Until("windisplay").Press("A")
+            .WinRound().WinRound()
             .Until("celebratescreen").Do(() => { cash = Cash(); Assert.True(play.Get<bool>("achieveable7unlocked")); })
             .Press("A").Until("mainmenu").Run();
         Assert.Equal(cash + 10000, Cash());
@@ -124,7 +123,7 @@ public class FightTests
         play.ToMainMenu().LoadCode(RealPathWithBroPack);
         ToFight(play, "Down");
         for (int stage = 7; stage <= 9; stage++)
-            play.Until("gameloop").Mash("A", "winround").Until("windisplay").Press("A");
+            play.WinRound();
         play.Until("celebratescreen").Do(() => Assert.False(play.Get<bool>("bossfight")))
             .Do(() => cash = play.Get<int>("totalplayercash")).Press("A").Until("mainmenu").Run();
         Assert.Equal(cash + 30000, play.Get<int>("totalplayercash"));
@@ -144,7 +143,7 @@ public class FightTests
             play.ToMainMenu().LoadCode(SwordAndSpecials);
             ToFight(play, "Down");
             for (int stage = 7; stage <= 9; stage++)
-                play.Until("gameloop").Mash("A", "winround").Until("windisplay").Press("A");
+                play.WinRound();
             play.Until("gameloop").Do(() => Assert.True(play.Get<bool>("bossfight"))).Hold("A")
                 // block each attack on its side: the boss's fists lock
                 .Until(() =>

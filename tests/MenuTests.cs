@@ -69,7 +69,7 @@ public class MenuTests
         // a player who bought the Brass Knuckles and the left special, and cleared Class B
         play.ToMainMenu().LoadCode(Cash20000).Menu(2).Until("shopmenu").Press("A", "Right").Until("shopmenu").Press("A", "B")
             .Until("mainmenu").Menu(1).Until("fightselectionscreen").Press("A");
-        for (int stage = 1; stage <= 3; stage++) play.Until("gameloop").Mash("A", "winround").Until("windisplay").Press("A");
+        for (int stage = 1; stage <= 3; stage++) play.WinRound();
         // with strength bought, for the trial's limit of 20000 in a code
         play.Until("celebratescreen").Press("A").Until("mainmenu").Menu(2).Until("shopmenu")
             .Press("Right").Until("shopmenu").Press("Right").Until("shopmenu").Press("A", "B").Until("mainmenu")

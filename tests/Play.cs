@@ -69,6 +69,9 @@ sealed class Play : GameComponent
     // from the start of the program to the main menu, as a player gets there
     public Play ToMainMenu() => Until("askforstart").Press("A").Until("mainmenu");
 
+    // wins the round that is starting by mashing A, waits for the earnings, and A goes on
+    public Play WinRound() => Until("gameloop").Mash("A", "winround").Until("windisplay").Press("A");
+
     // presses the D-pad in the direction that it names, one press at a time, until it names none
     Play Steer(Func<string> direction)
     {
