@@ -395,6 +395,7 @@ namespace punchTHATface
             stagenumber = "Stage One";
             bossfight = false;
 
+            enemyattacks = false;
             enemyattackpower = 200;
             enemytimetoattack = 120;
             enemyattacktimetocomplete = 60;

@@ -493,6 +493,7 @@ namespace punchTHATface
 								} else {
 									egplayershieldpower -= 40;
 									egenemybulletlist.Remove (egenemybulletlist [f7]);
+									f7 -= 1;
 									GNDspecialenemydestroyed.Play ();
 								}
 							}
@@ -574,6 +575,9 @@ namespace punchTHATface
 					eggameover = false;
 					egtitlescreen = true;
 					egstartingshiftspeed = 15;
+					egenemyshift = egstartingshiftspeed;
+					egenemykillnumber = 5;
+					egenemykillcounter = 0;
 					egplayershieldpower = 100;
 					egenemyfirefrequency = 100;
 					egenemyshotspeed = 5;

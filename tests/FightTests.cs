@@ -28,8 +28,12 @@ public class FightTests
             .Do(() => Assert.Equal("Stage Four", play.Get<string>("stagenumber")))
             .Until("gameloop").Press("Start", "Back").Press("A").Until("mainmenu")
             .Menu(1).Until("fightselectionscreen").Press("Down", "A").Until("getready")
-            .Do(() => Assert.Equal("Stage Seven", play.Get<string>("stagenumber"))).Run();
+            .Do(() => Assert.Equal("Stage Seven", play.Get<string>("stagenumber")))
+            .Until("gameloop").Press("Start", "Back").Press("A").Until("mainmenu")
+            .Menu(1).Until("fightselectionscreen").Press("Left", "A").Until("getready")
+            .Do(() => Assert.Equal("Stage One", play.Get<string>("stagenumber"))).Run();
         Assert.Equal("       Class A Brawl", play.Get<string>("fighttext2"));
+        Assert.False(play.Get<bool>("enemyattacks"));   // stage seven's attacks end with its path
     }
 
     [Fact]
