@@ -58,19 +58,4 @@ namespace punchTHATface
             scrollingcolor5 = new Color(scrollcolor5R, scrollcolor5G, scrollcolor5B);
         }
     }
-#if WINDOWS || XBOX
-    static class Program
-    {
-        /// <summary>
-        /// The main entry point for the application.
-        /// </summary>
-        static void Main(string[] args)
-        {
-            using (Game1 game = new Game1())
-            {
-                game.Run();
-            }
-        }
-    }
-#endif
 }
