@@ -279,7 +279,6 @@ namespace punchTHATface
 
 		public void runExtraGame()
 		{
-			int i, f, f2, f3, f4, f5, f6, f7;
 			if (pad1.Buttons.A == ButtonState.Pressed) {
 				if (oldpad1.Buttons.A == ButtonState.Released) {
 					if (justpressed == false) {
@@ -358,7 +357,7 @@ namespace punchTHATface
 						egenemyshiftcounter = 0;
 						GNDenemymove.Play ();
 						if (egenemylist.Count () > 0) {
-							for (i = 0; i < egenemylist.Count (); i++) {
+							for (int i = 0; i < egenemylist.Count (); i++) {
 								if (egenemylist [i].type == 1) {
 									if (egenemydirection == 2) {
 										egenemylist [i].locationY += 10;
@@ -374,9 +373,9 @@ namespace punchTHATface
 								}
 							}
 							if (egshiftdownflag == true) {
-								for (f = 0; f < egenemylist.Count (); f++) {
-									if (egenemylist [f].type == 1) {
-										egenemylist [f].locationX -= 20;
+								for (int i = 0; i < egenemylist.Count (); i++) {
+									if (egenemylist [i].type == 1) {
+										egenemylist [i].locationX -= 20;
 									}
 								}
 								if (egenemydirection == 2) {
@@ -386,9 +385,9 @@ namespace punchTHATface
 								}
 								egshiftdownflag = false;
 							}
-							for (f2 = 0; f2 < egenemylist.Count (); f2++) {
-								if (egenemylist [f2].type == 4) {
-									egenemylist.Remove (egenemylist [f2]);
+							for (int i = 0; i < egenemylist.Count (); i++) {
+								if (egenemylist [i].type == 4) {
+									egenemylist.Remove (egenemylist [i]);
 									break;
 								}
 							}
@@ -396,13 +395,13 @@ namespace punchTHATface
 					}
 
 					if (egenemylist.Count () > 0) {
-						for (f3 = 0; f3 < egenemylist.Count (); f3++) {
-							egenemylist [f3].Update ();
-							if (egenemylist [f3].locationY > 1000) {
-								egenemylist.Remove (egenemylist [f3]);
+						for (int i = 0; i < egenemylist.Count (); i++) {
+							egenemylist [i].Update ();
+							if (egenemylist [i].locationY > 1000) {
+								egenemylist.Remove (egenemylist [i]);
 								break;
-							} else if (egenemylist [f3].hitbox.Intersects (egplayerbounds) == true) {
-								egenemylist.Remove (egenemylist [f3]);
+							} else if (egenemylist [i].hitbox.Intersects (egplayerbounds) == true) {
+								egenemylist.Remove (egenemylist [i]);
 								eggamepaused = true;
 								GNDshipdeath.Play ();
 								break;
@@ -411,19 +410,19 @@ namespace punchTHATface
 					}
 
 					if (egbulletlist.Count () > 0) {
-						for (f4 = 0; f4 < egbulletlist.Count (); f4++) {
-							egbulletlist [f4].Update ();
-							egbulletlist [f4].locationX += 10;
-							if (egbulletlist [f4].locationX > 1281) {
+						for (int i = 0; i < egbulletlist.Count (); i++) {
+							egbulletlist [i].Update ();
+							egbulletlist [i].locationX += 10;
+							if (egbulletlist [i].locationX > 1281) {
 								egplayershot -= 1;
-								egbulletlist.Remove (egbulletlist [f4]);
+								egbulletlist.Remove (egbulletlist [i]);
 								break;
 							}
 							if (egenemylist.Count () > 0) {
-								for (f5 = 0; f5 < egenemylist.Count (); f5++) {
-									if (egbulletlist [f4].hitbox.Intersects (egenemylist [f5].hitbox)) {
-										bool specialenemy = egenemylist [f5].type == 12;
-										egenemylist [f5].type = 3;
+								for (int j = 0; j < egenemylist.Count (); j++) {
+									if (egbulletlist [i].hitbox.Intersects (egenemylist [j].hitbox)) {
+										bool specialenemy = egenemylist [j].type == 12;
+										egenemylist [j].type = 3;
 										egenemydestroyed = true;
 										egenemykillcounter += 1;
 										if (specialenemy) {
@@ -439,7 +438,7 @@ namespace punchTHATface
 								}
 							}
 							if (egenemydestroyed == true) {
-								egbulletlist.Remove (egbulletlist [f4]);
+								egbulletlist.Remove (egbulletlist [i]);
 								egplayershot -= 1;
 								egenemydestroyed = false;
 								break;
@@ -473,27 +472,27 @@ namespace punchTHATface
 					}
 
 					if (egenemybulletlist.Count () > 0) {
-						for (f6 = 0; f6 < egenemybulletlist.Count (); f6++) {
-							egenemybulletlist [f6].Update ();
-							egenemybulletlist [f6].locationX -= egenemyshotspeed;
-							if (egenemybulletlist [f6].locationX < 0) {
-								egenemybulletlist.Remove (egenemybulletlist [f6]);
+						for (int i = 0; i < egenemybulletlist.Count (); i++) {
+							egenemybulletlist [i].Update ();
+							egenemybulletlist [i].locationX -= egenemyshotspeed;
+							if (egenemybulletlist [i].locationX < 0) {
+								egenemybulletlist.Remove (egenemybulletlist [i]);
 								break;
 							}
 						}
 					}
 					if (egenemybulletlist.Count () > 0) {
-						for (f7 = 0; f7 < egenemybulletlist.Count (); f7++) {
-							if (egenemybulletlist [f7].hitbox.Intersects (egplayerbounds)) {
+						for (int i = 0; i < egenemybulletlist.Count (); i++) {
+							if (egenemybulletlist [i].hitbox.Intersects (egplayerbounds)) {
 								if (egplayershieldactive == false) {
-									egenemybulletlist.Remove (egenemybulletlist [f7]);
+									egenemybulletlist.Remove (egenemybulletlist [i]);
 									eggamepaused = true;
 									GNDshipdeath.Play ();
 									break;
 								} else {
 									egplayershieldpower -= 40;
-									egenemybulletlist.Remove (egenemybulletlist [f7]);
-									f7 -= 1;
+									egenemybulletlist.Remove (egenemybulletlist [i]);
+									i -= 1;
 									GNDspecialenemydestroyed.Play ();
 								}
 							}
@@ -654,13 +653,13 @@ namespace punchTHATface
 				}
 
 				if (egbulletlist.Count () > 0) {
-					for (int f = 0; f < egbulletlist.Count (); f++) {
-						egbulletlist [f].Draw (spriteBatch);
+					for (int i = 0; i < egbulletlist.Count (); i++) {
+						egbulletlist [i].Draw (spriteBatch);
 					}
 				}
 				if (egenemybulletlist.Count () > 0) {
-					for (int f2 = 0; f2 < egenemybulletlist.Count (); f2++) {
-						egenemybulletlist [f2].Draw (spriteBatch);
+					for (int i = 0; i < egenemybulletlist.Count (); i++) {
+						egenemybulletlist [i].Draw (spriteBatch);
 					}
 				}
 				if (egplayershieldcrushed == true) {
