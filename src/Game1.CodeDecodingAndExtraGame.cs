@@ -294,12 +294,12 @@ namespace punchTHATface
 					}
 				}
 			}
-			if ((pad1.Buttons.A == ButtonState.Pressed)) {
-				if ((oldpad1.Buttons.A == ButtonState.Released)) {
+			if (pad1.Buttons.A == ButtonState.Pressed) {
+				if (oldpad1.Buttons.A == ButtonState.Released) {
 					if (justpressed == false) {
 						if (eggameon == true) {
-							if ((egplayershot < 2)) {
-								if ((eggamepaused == false)) {
+							if (egplayershot < 2) {
+								if (eggamepaused == false) {
 									justpressed = true;
 									egplayershot += 1;
 									egbullet = new Enemies (egbulletimage, egenemyexplosion1, egenemyexplosion2, egenemyexplosion3, egenemyexplosion4);
@@ -321,11 +321,9 @@ namespace punchTHATface
 				egplayershieldpower -= 1;
 			}
 			if ((pad1.Buttons.B == ButtonState.Released) && (eggameon == true) && (egplayershieldcrushed == false)) {
-				{
-					egplayershieldactive = false;
-					if (egplayershieldpower < 100) {
-						egplayershieldpower += 1;
-					}
+				egplayershieldactive = false;
+				if (egplayershieldpower < 100) {
+					egplayershieldpower += 1;
 				}
 			}
 			if (pad1.DPad.Left == ButtonState.Pressed || pad1.DPad.Up == ButtonState.Pressed) {
@@ -335,7 +333,7 @@ namespace punchTHATface
 					}
 				}
 			}
-			if ((pad1.DPad.Right == ButtonState.Pressed || pad1.DPad.Down == ButtonState.Pressed)) {
+			if (pad1.DPad.Right == ButtonState.Pressed || pad1.DPad.Down == ButtonState.Pressed) {
 				if (egplayerscreenlocationY < 620 && eggameon == true) {
 					if ((eggamepaused == false) && (egplayershieldactive == false)) {
 						egplayerscreenlocationY += 4;
@@ -352,7 +350,7 @@ namespace punchTHATface
 				}
 			}
 			if (eggameon == true) {
-				if ((eggamepaused == false)) {
+				if (eggamepaused == false) {
 					if (egenemyshiftcounter > egenemyshift) {
 						egenemyshiftcounter = 0;
 						GNDenemymove.Play ();
@@ -453,7 +451,7 @@ namespace punchTHATface
 						GNDnextstage.Play ();
 					}
 
-					if ((egenemyfirecounter > egenemyfirefrequency)) {
+					if (egenemyfirecounter > egenemyfirefrequency) {
 						if (egenemylist.Count > 0) {
 							egrandomnumber = randomenemy.Next (1, 10);
 							egenemyfirecounter = 0;

@@ -252,7 +252,7 @@ namespace punchTHATface
                     // if player hits back or "A" to say yes
                 if (pad1.Buttons.Back == ButtonState.Pressed &&
                     oldpad1.Buttons.Back == ButtonState.Released &&
-                    askforexit == true && justpressed == false && justpressed == false)
+                    askforexit == true && justpressed == false)
                 {
                     justpressed = true;
                     woooo.Play();
@@ -260,7 +260,7 @@ namespace punchTHATface
                 }
                 if (pad1.Buttons.A == ButtonState.Pressed &&
                     oldpad1.Buttons.A == ButtonState.Released &&
-                    askforexit == true && justpressed == false && justpressed == false)
+                    askforexit == true && justpressed == false)
                 {
                     justpressed = true;
                     woooo.Play();
@@ -722,8 +722,6 @@ namespace punchTHATface
 
                     clouds1locationX += 50;
                     clouds2locationX += 50;
-                    clouds1locationY = clouds1locationY;
-                    clouds2locationY = clouds2locationY;
 
                     if (clouds1locationX > 1279)
                     {
