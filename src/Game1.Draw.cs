@@ -196,16 +196,16 @@ namespace punchTHATface
                     }
                     else
                     {
-                        spriteBatch.Draw(enemycombatantimage, new Vector2((float)stagepicturelocationX - 4, (float)stagepicturelocationY - 4), Color.Black);
-                        spriteBatch.Draw(enemycombatantimage, new Vector2((float)stagepicturelocationX - 4, (float)stagepicturelocationY + 4), Color.Black);
-                        spriteBatch.Draw(enemycombatantimage, new Vector2((float)stagepicturelocationX + 4, (float)stagepicturelocationY - 4), Color.Black);
-                        spriteBatch.Draw(enemycombatantimage, new Vector2((float)stagepicturelocationX + 4, (float)stagepicturelocationY + 4), Color.Black);
-                        spriteBatch.Draw(enemycombatantimage, new Vector2((float)stagepicturelocationX, (float)stagepicturelocationY), Color.White);
+                        spriteBatch.Draw(enemycombatantimage, new Vector2(stagepicturelocationX - 4, stagepicturelocationY - 4), Color.Black);
+                        spriteBatch.Draw(enemycombatantimage, new Vector2(stagepicturelocationX - 4, stagepicturelocationY + 4), Color.Black);
+                        spriteBatch.Draw(enemycombatantimage, new Vector2(stagepicturelocationX + 4, stagepicturelocationY - 4), Color.Black);
+                        spriteBatch.Draw(enemycombatantimage, new Vector2(stagepicturelocationX + 4, stagepicturelocationY + 4), Color.Black);
+                        spriteBatch.Draw(enemycombatantimage, new Vector2(stagepicturelocationX, stagepicturelocationY), Color.White);
                     }
                     spriteBatch.DrawString(gamefont, stagenumber, new Vector2(588.0f, 438.0f), Color.Black);
-                    spriteBatch.DrawString(gamefont, stagename, new Vector2((float)stagenamelocationX - 2, 478.0f), Color.Black);
+                    spriteBatch.DrawString(gamefont, stagename, new Vector2(stagenamelocationX - 2, 478.0f), Color.Black);
                     spriteBatch.DrawString(gamefont, stagenumber, new Vector2(590.0f, 440.0f), Color.Crimson);
-                    spriteBatch.DrawString(gamefont, stagename, new Vector2((float)stagenamelocationX, 480.0f), Color.Crimson);
+                    spriteBatch.DrawString(gamefont, stagename, new Vector2(stagenamelocationX, 480.0f), Color.Crimson);
                     spriteBatch.End();
                 }
 
@@ -321,16 +321,16 @@ namespace punchTHATface
                         GraphicsDevice.Clear(endingcolor);
                         if (dudefallingforwardmovement)
                         {
-                            spriteBatch.Draw(dudefallingforwardimage, new Vector2((float)dudefallinglocationX, (float)dudefallinglocationY), Color.White);
+                            spriteBatch.Draw(dudefallingforwardimage, new Vector2(dudefallinglocationX, dudefallinglocationY), Color.White);
                         }
-                        spriteBatch.Draw(dudefallingdisplayimage, new Vector2((float)dudefallinglocationX, (float)dudefallinglocationY), Color.White);
+                        spriteBatch.Draw(dudefallingdisplayimage, new Vector2(dudefallinglocationX, dudefallinglocationY), Color.White);
                         spriteBatch.Draw(cloudsimage, new Rectangle(clouds1locationX, clouds1locationY, 1280, cloudsimage.Height), Color.White);
                         spriteBatch.Draw(cloudsimage, new Rectangle(clouds2locationX, clouds2locationY, 1280, cloudsimage.Height), Color.White);
 
-                        spriteBatch.DrawString(gamefont, credit1, new Vector2((float)credit1scrollX - 2, 598.0f), Color.Black);
-                        spriteBatch.DrawString(gamefont, credit1, new Vector2((float)credit1scrollX, 600.0f), Color.White);
-                        spriteBatch.DrawString(gamefont, credit2, new Vector2((float)credit2scrollX - 2, 598.0f), Color.Black);
-                        spriteBatch.DrawString(gamefont, credit2, new Vector2((float)credit2scrollX, 600.0f), Color.White);
+                        spriteBatch.DrawString(gamefont, credit1, new Vector2(credit1scrollX - 2, 598.0f), Color.Black);
+                        spriteBatch.DrawString(gamefont, credit1, new Vector2(credit1scrollX, 600.0f), Color.White);
+                        spriteBatch.DrawString(gamefont, credit2, new Vector2(credit2scrollX - 2, 598.0f), Color.Black);
+                        spriteBatch.DrawString(gamefont, credit2, new Vector2(credit2scrollX, 600.0f), Color.White);
                     }
                     if (endsequence3)
                     {
@@ -340,8 +340,8 @@ namespace punchTHATface
                     }
                     if (endsequence4)
                     {
-                        spriteBatch.Draw(craterlakeimage, new Vector2(0.0f, (float)craterlakeY), Color.White);
-                        spriteBatch.Draw(crateroutlookimage, new Vector2(0.0f, (float)crateroutlookY), Color.White);
+                        spriteBatch.Draw(craterlakeimage, new Vector2(0.0f, craterlakeY), Color.White);
+                        spriteBatch.Draw(crateroutlookimage, new Vector2(0.0f, crateroutlookY), Color.White);
                     }
                     if (endcinemaover)
                     {
@@ -408,10 +408,10 @@ namespace punchTHATface
                     //menu to display code
                     drawCodeButtons();
                     drawEnteredCode();
-                    spriteBatch.DrawString(gamefont, codegeneratedisplay, new Vector2((float)codedisplayX - 2, 638.0f), Color.Black);
-                    spriteBatch.DrawString(gamefont, codegeneratedisplay, new Vector2((float)codedisplayX, 640.0f), Color.White);
-                    spriteBatch.DrawString(gamefont, codegeneratedisplay, new Vector2((float)codedisplay2X - 2, 638.0f), Color.Black);
-                    spriteBatch.DrawString(gamefont, codegeneratedisplay, new Vector2((float)codedisplay2X, 640.0f), Color.White);
+                    spriteBatch.DrawString(gamefont, codegeneratedisplay, new Vector2(codedisplayX - 2, 638.0f), Color.Black);
+                    spriteBatch.DrawString(gamefont, codegeneratedisplay, new Vector2(codedisplayX, 640.0f), Color.White);
+                    spriteBatch.DrawString(gamefont, codegeneratedisplay, new Vector2(codedisplay2X - 2, 638.0f), Color.Black);
+                    spriteBatch.DrawString(gamefont, codegeneratedisplay, new Vector2(codedisplay2X, 640.0f), Color.White);
                     if (validcode)
                     {
                         //static overlay if code has been determined to be valid.
@@ -468,11 +468,11 @@ namespace punchTHATface
                         }
                         if (playerequippedweapon == i)
                         {
-                            spriteBatch.Draw(codemenubuttonimage, new Vector2((float)(200 + i * 150), 50.0f), Color.Goldenrod);
+                            spriteBatch.Draw(codemenubuttonimage, new Vector2(200 + i * 150, 50.0f), Color.Goldenrod);
                         }
                         else
                         {
-                            spriteBatch.Draw(codemenubuttonimage, new Vector2((float)(200 + i * 150), 50.0f), Color.White);
+                            spriteBatch.Draw(codemenubuttonimage, new Vector2(200 + i * 150, 50.0f), Color.White);
                         }
                         if (playerequippedweapon == i && equipmenuchoice == i)
                         {
@@ -480,15 +480,15 @@ namespace punchTHATface
                         }
                         if (equipmenuchoice == i)
                         {
-                            spriteBatch.DrawString(gamefont, (i + 1).ToString(), new Vector2((float)(200 + i * 150 + 35), 65.0f), Color.Red);
+                            spriteBatch.DrawString(gamefont, (i + 1).ToString(), new Vector2(200 + i * 150 + 35, 65.0f), Color.Red);
                         }
                         else if (playerequippedweapon == i)
                         {
-                            spriteBatch.DrawString(gamefont, (i + 1).ToString(), new Vector2((float)(200 + i * 150 + 35), 65.0f), Color.Yellow);
+                            spriteBatch.DrawString(gamefont, (i + 1).ToString(), new Vector2(200 + i * 150 + 35, 65.0f), Color.Yellow);
                         }
                         else
                         {
-                            spriteBatch.DrawString(gamefont, (i + 1).ToString(), new Vector2((float)(200 + i * 150 + 35), 65.0f), Color.Gray);
+                            spriteBatch.DrawString(gamefont, (i + 1).ToString(), new Vector2(200 + i * 150 + 35, 65.0f), Color.Gray);
                         }
 
                     }
@@ -646,22 +646,22 @@ namespace punchTHATface
                     {
                         if (blocked)
                         {
-                            spriteBatch.DrawString(gamefont, "Blocked!", new Vector2((float)enemyattackdisplaylocationX - 2, 98.0f), Color.Black);
-                            spriteBatch.DrawString(gamefont, "Blocked!", new Vector2((float)enemyattackdisplaylocationX, 100.0f), Color.Green);
+                            spriteBatch.DrawString(gamefont, "Blocked!", new Vector2(enemyattackdisplaylocationX - 2, 98.0f), Color.Black);
+                            spriteBatch.DrawString(gamefont, "Blocked!", new Vector2(enemyattackdisplaylocationX, 100.0f), Color.Green);
                         }
                         else
                         {
-                            spriteBatch.DrawString(gamefont, "Attacking...", new Vector2((float)enemyattackdisplaylocationX - 2, 98.0f), Color.Black);
-                            spriteBatch.DrawString(gamefont, "Attacking...", new Vector2((float)enemyattackdisplaylocationX, 100.0f), Color.Red);
+                            spriteBatch.DrawString(gamefont, "Attacking...", new Vector2(enemyattackdisplaylocationX - 2, 98.0f), Color.Black);
+                            spriteBatch.DrawString(gamefont, "Attacking...", new Vector2(enemyattackdisplaylocationX, 100.0f), Color.Red);
                             if (enemyattackdirection == 4)
                             {
-                                spriteBatch.DrawString(gamefont, "[LB]", new Vector2((float)enemyattackdisplaylocationX + 10 - 2, 128.0f), Color.Black);
-                                spriteBatch.DrawString(gamefont, "[LB]", new Vector2((float)enemyattackdisplaylocationX + 10, 130.0f), Color.Red);
+                                spriteBatch.DrawString(gamefont, "[LB]", new Vector2(enemyattackdisplaylocationX + 10 - 2, 128.0f), Color.Black);
+                                spriteBatch.DrawString(gamefont, "[LB]", new Vector2(enemyattackdisplaylocationX + 10, 130.0f), Color.Red);
                             }
                             else
                             {
-                                spriteBatch.DrawString(gamefont, "[RB]", new Vector2((float)enemyattackdisplaylocationX + 10 - 2, 128.0f), Color.Black);
-                                spriteBatch.DrawString(gamefont, "[RB]", new Vector2((float)enemyattackdisplaylocationX + 10, 130.0f), Color.Red);
+                                spriteBatch.DrawString(gamefont, "[RB]", new Vector2(enemyattackdisplaylocationX + 10 - 2, 128.0f), Color.Black);
+                                spriteBatch.DrawString(gamefont, "[RB]", new Vector2(enemyattackdisplaylocationX + 10, 130.0f), Color.Red);
                             }
                         }
                     }
@@ -684,22 +684,22 @@ namespace punchTHATface
                     }
                     if (playerleftattackunleashed)
                     {
-                        spriteBatch.Draw(brutalleg1, new Vector2((float)playerleftattackX, brutaleyelocation.Y + 150.0f), Color.White);
+                        spriteBatch.Draw(brutalleg1, new Vector2(playerleftattackX, brutaleyelocation.Y + 150.0f), Color.White);
                     }
                     if (playerrightattackunleashed)
                     {
-                        spriteBatch.Draw(brutalleg2, new Vector2((float)playerrightattackX - 70, brutaleyelocation.Y + 150.0f), Color.White);
+                        spriteBatch.Draw(brutalleg2, new Vector2(playerrightattackX - 70, brutaleyelocation.Y + 150.0f), Color.White);
                     }
 
                     for (int i = 1; i < 13; i++)
                     {
                         if ((i * brutalfactor) < brutaldamage)
                         {
-                            spriteBatch.Draw(lifebarimage, new Vector2((float)(460 + (30 * (i - 1))), 150.0f), Color.Red);
+                            spriteBatch.Draw(lifebarimage, new Vector2(460 + (30 * (i - 1)), 150.0f), Color.Red);
                         }
                         else
                         {
-                            spriteBatch.Draw(lifebarimage, new Vector2((float)(460 + (30 * (i - 1))), 150.0f), Color.LightBlue);
+                            spriteBatch.Draw(lifebarimage, new Vector2(460 + (30 * (i - 1)), 150.0f), Color.LightBlue);
                         }
                     }
                     if (windisplay)
@@ -758,15 +758,15 @@ namespace punchTHATface
                 if (unlockdisplay)
                 {
                     spriteBatch.Begin();
-                    spriteBatch.DrawString(gamefont, "New  item(s) unlocked", new Vector2((float)unlockdisplayX - 2, 598.0f), Color.Black);
-                    spriteBatch.DrawString(gamefont, "New  item(s) unlocked", new Vector2((float)unlockdisplayX, 600.0f), Color.DarkGoldenrod);
+                    spriteBatch.DrawString(gamefont, "New  item(s) unlocked", new Vector2(unlockdisplayX - 2, 598.0f), Color.Black);
+                    spriteBatch.DrawString(gamefont, "New  item(s) unlocked", new Vector2(unlockdisplayX, 600.0f), Color.DarkGoldenrod);
                     spriteBatch.End();
                 }
                 if (achieveabledisplay)
                 {
                     spriteBatch.Begin();
-                    spriteBatch.DrawString(gamefont, "New achieveable achieved!", new Vector2((float)achieveabledisplayX - 2, 598.0f), Color.Black);
-                    spriteBatch.DrawString(gamefont, "New achieveable achieved!", new Vector2((float)achieveabledisplayX, 600.0f), Color.GreenYellow);
+                    spriteBatch.DrawString(gamefont, "New achieveable achieved!", new Vector2(achieveabledisplayX - 2, 598.0f), Color.Black);
+                    spriteBatch.DrawString(gamefont, "New achieveable achieved!", new Vector2(achieveabledisplayX, 600.0f), Color.GreenYellow);
                     spriteBatch.End();
                 }
                 if (askformenu)
