@@ -171,7 +171,7 @@ namespace punchTHATface
         string testingtext = "";
         char[] testingarray = new char[0];
 
-        //Titlescreen for the Egyptian Game.
+        //Titlescreen for the Extra Game.
         int currentcontrolpad = 1;
         bool egtitlescreen = true;
 
@@ -180,7 +180,7 @@ namespace punchTHATface
         int egplayerscreenlocationX = 300;
         int egplayerscreenlocationY = 300;
 
-        //GreyMasses : Egyptian Game
+        //GreyMasses : Extra Game
         int egenemytimer = 30;
         int egenemyshift = 15;
         int egminspeed = 2;
